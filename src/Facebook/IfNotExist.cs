@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Facebook {
+    public enum IfNotExist {
+        AddNew,
+        ReturnNull
+    }
+}

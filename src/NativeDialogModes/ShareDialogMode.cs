@@ -1,0 +1,9 @@
+namespace NativeDialogModes {
+	public enum ShareDialogMode
+	{
+		AUTOMATIC,
+		NATIVE,
+		WEB,
+		FEED
+	};
+}
