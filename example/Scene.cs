@@ -38,10 +38,14 @@ public static class Scene
 		game.RoundBtns = Letters("Round");
 		game.MidBtns = Letters("Mid");
 
+		SendAll("Awake");
+		SendAll("Start");
+	}
+
+	static void SendAll(string methodName)
+	{
 		foreach (var o in GameObject.all.ToList())
-			o.SendMessage("Awake");
-		foreach (var o in GameObject.all.ToList())
-			o.SendMessage("Start");
+			o.SendMessage(methodName);
 	}
 
 	static GameObject Make(string name, GameObject parent = null, bool active = true)
@@ -94,7 +98,6 @@ public static class Scene
 	public static void Frame(float deltaTime)
 	{
 		Time.deltaTime = deltaTime;
-		foreach (var o in GameObject.all.ToList())
-			o.SendMessage("Update");
+		SendAll("Update");
 	}
 }
