@@ -12,7 +12,7 @@ do
 	Console.WriteLine($"pages: {string.Join(" ", pages)}; in play: {game.inplay}");
 	Console.WriteLine("round: " + Show(game.RoundBtns));
 	Console.WriteLine("middle: " + Show(game.MidBtns));
-	var sounds = AudioController.AusioCntrlrScrpt.SoundList;
+	var sounds = AudioController.AudioCntrlrScrpt.SoundList;
 	var playing = Enumerable.Range(0, sounds.Length).Where(i => sounds[i].isPlaying);
 	Console.WriteLine("sounds: " + string.Join(" ", playing.Select(i => $"{i}:{sounds[i].volume:0.00}" + (sounds[i].mute ? "(muted)" : ""))));
 

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class AudioController : MonoBehaviour {
 
-	public static AudioController AusioCntrlrScrpt;
+	public static AudioController AudioCntrlrScrpt;
 	[HideInInspector]
 	public AudioSource[] SoundList;
 
 	private bool fadein = false;
 	  // Use this for initialization
 	  void Start () {
-		AusioCntrlrScrpt = this;
+		AudioCntrlrScrpt = this;
 		SoundList = GetComponents<AudioSource>();
 
 		if(PlayerPrefs.GetInt("forfrsttime")==0){

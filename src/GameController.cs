@@ -55,7 +55,7 @@ public class GameController : MonoBehaviour {
 		midFrom[slot] = RoundBtns[btnNum];
 		MidBtns[slot].GetComponentInChildren<Text>().text = letter;
 		if (letter == word[slot].ToString())
-			AudioController.AusioCntrlrScrpt.SoundPlayFn(9);
+			AudioController.AudioCntrlrScrpt.SoundPlayFn(9);
 
 		string spelled = "";
 		for (int i = 0; i < word.Length; i++)
@@ -64,10 +64,10 @@ public class GameController : MonoBehaviour {
 			return;
 		if (spelled != word)
 		{
-			AudioController.AusioCntrlrScrpt.SoundPlayFn(0);
+			AudioController.AudioCntrlrScrpt.SoundPlayFn(0);
 			return;
 		}
-		AudioController.AusioCntrlrScrpt.SoundPlayFn(10);
+		AudioController.AudioCntrlrScrpt.SoundPlayFn(10);
 		wordNum++;
 		if (wordNum < jsontest.JsonTestScrpt.jsonTestObj["words"].Count)
 		{
@@ -77,7 +77,7 @@ public class GameController : MonoBehaviour {
 		{
 			GameOvrPage.SetActive(true);
 			inplay = false;
-			AudioController.AusioCntrlrScrpt.SoundPlayFn(4);
+			AudioController.AudioCntrlrScrpt.SoundPlayFn(4);
 		}
 	}
 
@@ -100,7 +100,7 @@ public class GameController : MonoBehaviour {
 			GameOvrPage.SetActive(false);
 			wordNum = 0;
 			NewWord();
-			AudioController.AusioCntrlrScrpt.SoundPlayFn(1);
+			AudioController.AudioCntrlrScrpt.SoundPlayFn(1);
 			inplay = true;
 			break;
 		case 1:
@@ -126,7 +126,7 @@ public class GameController : MonoBehaviour {
 			GameOvrPage.SetActive(false);
 			SettingsPage.SetActive(false);
 			inplay = false;
-			AudioController.AusioCntrlrScrpt.SoundPlayFn(7);
+			AudioController.AudioCntrlrScrpt.SoundPlayFn(7);
 			break;
 		}
 	}

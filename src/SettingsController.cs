@@ -32,21 +32,21 @@ public class SettingsController : MonoBehaviour {
 		{
 		case 0:
 			PlayerPrefs.SetFloat("sound",SoundSlider.value);
-			AudioController.AusioCntrlrScrpt.SoundList[0].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[2].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[3].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[6].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[7].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[10].volume=SoundSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[11].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[0].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[2].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[3].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[6].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[7].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[10].volume=SoundSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[11].volume=SoundSlider.value;
 			break;
 		case 1:
 			PlayerPrefs.SetFloat("music",MusicSlider.value);
-			AudioController.AusioCntrlrScrpt.SoundList[1].volume=MusicSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[4].volume=MusicSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[5].volume=MusicSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[8].volume=MusicSlider.value;
-			AudioController.AusioCntrlrScrpt.SoundList[9].volume=MusicSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[1].volume=MusicSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[4].volume=MusicSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[5].volume=MusicSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[8].volume=MusicSlider.value;
+			AudioController.AudioCntrlrScrpt.SoundList[9].volume=MusicSlider.value;
 			break;
 		case 2:
 			PlatformCommon.platformCommonScrpt.SetPushEnabled(PushToggle.isOn);

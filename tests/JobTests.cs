@@ -10,7 +10,7 @@ public class JobTests
 {
 	readonly StringWriter output = new StringWriter();
 	GameController game => GameController.GameCntrllerScrpt;
-	AudioSource[] sounds => AudioController.AusioCntrlrScrpt.SoundList;
+	AudioSource[] sounds => AudioController.AudioCntrlrScrpt.SoundList;
 
 	public JobTests()
 	{
