@@ -33,10 +33,10 @@ public class jsontest : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		testfn();
+		LoadJson();
 	}
 
-	void testfn()
+	void LoadJson()
 	{
 		TextAsset jsonTextFile = Resources.Load<TextAsset>("json_7_26_2");
 
