@@ -6,13 +6,13 @@ using UnityEngine.UI;
 using Xunit;
 
 // one class, so the tests run one at a time: the scene and PlayerPrefs are shared
-public class JobTests
+public class GameTests
 {
 	readonly StringWriter output = new StringWriter();
 	GameController game => GameController.GameCntrllerScrpt;
 	AudioSource[] sounds => AudioController.AudioCntrlrScrpt.SoundList;
 
-	public JobTests()
+	public GameTests()
 	{
 		PlayerPrefs.DeleteAll();
 		Console.SetOut(output);
